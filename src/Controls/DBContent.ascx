@@ -1,0 +1,2 @@
+<%@ Control Language="C#" Inherits="MicroCMSSite.Controls.DBContent" %>
+<div id="divContent" runat="server"></div>
