@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
@@ -21,6 +22,20 @@ namespace MicroCMSSite.Admin
         /// </summary>
         protected void Page_Load(object sender, EventArgs e)
         {
+        }
+
+        /// <summary>
+        /// Saves the grid's edited row to the database
+        /// </summary>
+        protected void RadGrid1_UpdateCommand(object sender, GridCommandEventArgs e)
+        {
+            GridEditableItem item = (GridEditableItem)e.Item;
+            using (DataAccessDataContext context = new DataAccessDataContext())
+            {
+                MWebContent content = context.MWebContent.Single(c => c.MWebContentID == (int)item.GetDataKeyValue("MWebContentID"));
+                item.UpdateValues(content);
+                context.SubmitChanges();
+            }
         }
     }
 }
