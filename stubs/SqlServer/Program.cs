@@ -168,18 +168,14 @@ static (string Name, object Value) Parameter(BinaryReader request)
     }
     var plp = request.ReadUInt16() == 0xFFFF;
     request.ReadBytes(5);
-    var text = new MemoryStream();
     if (!plp)
     {
         var length = request.ReadUInt16();
-        if (length == 0xFFFF) return (name, DBNull.Value);
-        text.Write(request.ReadBytes(length));
+        return (name, length == 0xFFFF ? DBNull.Value : Encoding.Unicode.GetString(request.ReadBytes(length)));
     }
-    else if (request.ReadInt64() == -1)
-    {
-        return (name, DBNull.Value);
-    }
-    for (int length; plp && (length = request.ReadInt32()) > 0;)
+    if (request.ReadInt64() == -1) return (name, DBNull.Value);
+    var text = new MemoryStream();
+    for (int length; (length = request.ReadInt32()) > 0;)
     {
         text.Write(request.ReadBytes(length));
     }
