@@ -34,12 +34,12 @@ namespace MicroCMSSite.Controls
                 {
                     // The control's ID is the lookup key, so the ID set in markup must match a
                     // PageName value exactly.
-                    var filteredForPage1 = from C in context.MWebContent
-                                           where C.PageName == this.ID
-                                           select C;
+                    var filteredForPage = from C in context.MWebContent
+                                          where C.PageName == this.ID
+                                          select C;
                     // Count and First each send their own query, so a row removed in between makes
                     // First throw, which the catch turns into the error text.
-                    if (filteredForPage1.Count() == 0)
+                    if (filteredForPage.Count() == 0)
                     {
                         return "Content not found for: " + this.ID;
                     }
@@ -47,7 +47,7 @@ namespace MicroCMSSite.Controls
                     {
                         // With several rows for one name, which one comes first is not ordered
                         // here.
-                        return filteredForPage1.First().TheContent;
+                        return filteredForPage.First().TheContent;
                     }
                 }
             }
